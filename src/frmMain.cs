@@ -135,6 +135,9 @@ namespace KMLCreator
             Text = Constants.MainFormTitle;
             lblInfo.Text = Constants.InfoPanelString;
 
+            // ResetAll also clears the filename box, so it runs before any import is started.
+            ResetAll();
+
             //If there was a file started with
             string[] args = Environment.GetCommandLineArgs();
             // The first argument after the executable path is treated as a file to load at
@@ -144,9 +147,6 @@ namespace KMLCreator
                 txtFilename.Text = args[1];
                 butImport_Click(this, new EventArgs());
             }
-
-            // ResetAll also clears the filename box; an import started above has already read it.
-            ResetAll();
         }
 
         //Main menu
@@ -310,9 +310,10 @@ namespace KMLCreator
 
             lvData.VirtualListSize = size;
 
-            //Auto resize columns to not cut off their titles
-            foreach (ColumnHeader column in lvData.Columns)
-                column.AutoResize(ColumnHeaderAutoResizeStyle.HeaderSize);
+            //Auto resize columns to not cut off their titles (Mono cannot lay out an empty virtual list)
+            if (size > 0)
+                foreach (ColumnHeader column in lvData.Columns)
+                    column.AutoResize(ColumnHeaderAutoResizeStyle.HeaderSize);
 
             lvData.EndUpdate();
             lvData.ResumeLayout(true);
