@@ -318,7 +318,6 @@ namespace KMLCreator
                 // butOK
                 // 
                 butOK.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-                butOK.DialogResult = DialogResult.OK;
                 butOK.Location = new System.Drawing.Point(116, 160);
                 butOK.Name = "butOK";
                 butOK.Size = new System.Drawing.Size(75, 23);
@@ -413,9 +412,9 @@ namespace KMLCreator
             /// <param name="e">Click event.</param>
             private void butOK_Click(object sender, EventArgs e)
             {
-                // Setting DialogResult to None cancels the close that butOK's own DialogResult =
-                // OK would trigger, so the dialog stays open for correction. Each check that
-                // refuses must do this before returning.
+                // The dialog closes with OK only after every check has passed (Mono closes a modal
+                // form as soon as its DialogResult is set); a check that refuses leaves it open
+                // for correction.
                 if (TrackTitle.Trim().Length == 0)
                 {
                     MessageBox.Show("You need to enter a track name.", "Unnamed track", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -451,7 +450,10 @@ namespace KMLCreator
                 {
                     MessageBox.Show("You need to select a data source column.", "No source column", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     DialogResult = DialogResult.None;
+                    return;
                 }
+
+                DialogResult = DialogResult.OK;
             }
         }
     }

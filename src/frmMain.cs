@@ -27,7 +27,7 @@ namespace KMLCreator
             {
                 if ((input[i] >= 'a' && input[i] <= 'z') ||
                     (input[i] >= 'A' && input[i] <= 'Z') ||
-                    ((input[i] >= '0' && input[i] <= '0') && sb.Length > 0))
+                    ((input[i] >= '0' && input[i] <= '9') && sb.Length > 0))
                 {
                     sb.Append(input[i]);
                 }

@@ -77,8 +77,7 @@ namespace KMLCreator.Tests
                 TextBox txtFilename = Ui.Find<TextBox>(main, "txtFilename");
                 Ui.Menu(main.MainMenuStrip, "&Tools", "Reset");
                 DataObject drop = new DataObject(DataFormats.FileDrop, new[] { path });
-                typeof(Control).GetMethod("OnDragDrop", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                    .Invoke(txtFilename, new object[] { new DragEventArgs(drop, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy) });
+                Ui.Raise(txtFilename, "OnDragDrop", new DragEventArgs(drop, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
                 Assert.Equal(path, txtFilename.Text);
             }
         }

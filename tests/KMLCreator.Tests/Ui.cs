@@ -45,18 +45,23 @@ namespace KMLCreator.Tests
                 if (top == null || top == last)
                     return;
                 last = top;
-                try
+                Action<Form> answer = failure == null && next < answers.Length ? answers[next++] : null;
+                // Answers from the dialog's own loop: Mono fires no timer inside its own tick, and an answer may open another dialog.
+                top.BeginInvoke(new Action(() =>
                 {
-                    if (failure != null || next >= answers.Length)
-                        throw failure ?? new InvalidOperationException("Unexpected dialog: " + top.Text);
-                    answers[next++](top);
-                }
-                catch (Exception ex)
-                {
-                    // Closes what is left open, so that a wrong answer fails the test instead of hanging it.
-                    failure = failure ?? ex;
-                    top.DialogResult = DialogResult.Cancel;
-                }
+                    try
+                    {
+                        if (answer == null)
+                            throw failure ?? new InvalidOperationException("Unexpected dialog: " + top.Text);
+                        answer(top);
+                    }
+                    catch (Exception ex)
+                    {
+                        // Closes what is left open, so that a wrong answer fails the test instead of hanging it.
+                        failure = failure ?? ex;
+                        top.DialogResult = DialogResult.Cancel;
+                    }
+                }));
             };
             timer.Start();
             try { call(); }
@@ -77,10 +82,12 @@ namespace KMLCreator.Tests
         }
 
         /// <summary>
-        /// Clicks a menu item by its path of texts, e.g. "&amp;Tools", "Reset".
+        /// Clicks a menu item by its path of texts, e.g. "&amp;Tools", "Reset"; a context menu is opened first.
         /// </summary>
         internal static void Menu(ToolStrip strip, params string[] path)
         {
+            if (strip is ContextMenuStrip)
+                ((ContextMenuStrip)strip).Show(Cursor.Position);
             ToolStripItemCollection items = strip.Items;
             ToolStripMenuItem item = null;
             foreach (string text in path)
@@ -108,6 +115,38 @@ namespace KMLCreator.Tests
         {
             dialog.Controls.OfType<ComboBox>().Where(c => c.GetType() == typeof(ComboBox)).OrderBy(c => c.Top).First().Text = path;
             dialog.Controls.OfType<Button>().Single(b => b.Text == button).PerformClick();
+        }
+
+        /// <summary>
+        /// Raises a control's event as the platform would, e.g. "OnItemActivate" for a double-click.
+        /// </summary>
+        internal static void Raise(Control c, string method, EventArgs e)
+        {
+            c.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null).Invoke(c, new object[] { e });
+        }
+
+        /// <summary>
+        /// Selects only the given rows of a list view.
+        /// </summary>
+        internal static void Select(ListView lv, params int[] rows)
+        {
+            lv.SelectedIndices.Clear();
+            foreach (int row in rows)
+                lv.SelectedIndices.Add(row);
+        }
+
+        /// <summary>
+        /// Answers the track editor: a title (when it can be typed), a source column, then OK.
+        /// </summary>
+        internal static Action<Form> Track(string title, int column)
+        {
+            return f =>
+            {
+                if (title != null)
+                    Find<TextBox>(f, "txtTrackTitle").Text = title;
+                Find<ComboBox>(f, "cbTrackSource").SelectedIndex = column;
+                Click(f, "butOK");
+            };
         }
 
         internal static T Field<T>(object o, string name)
