@@ -179,7 +179,11 @@ namespace KMLCreator
             {
                 if(File.Exists(path))
                 {
-                    Process.Start(path);
+                    // Mono opens no document by itself; on Linux the desktop's viewer comes through xdg-open.
+                    if (Environment.OSVersion.Platform == PlatformID.Unix)
+                        Process.Start("xdg-open", path);
+                    else
+                        Process.Start(path);
                     return;
                 }
             }

@@ -149,6 +149,17 @@ namespace KMLCreator.Tests
             };
         }
 
+        /// <summary>
+        /// Answers the colour dialog: picks one of its basic colours, then OK.
+        /// </summary>
+        internal static void Colour(Form dialog, System.Drawing.Color colour)
+        {
+            Control swatch = dialog.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>())
+                .First(c => c.GetType().Name == "SmallColorControl" && ((System.Drawing.Color)c.GetType().GetProperty("InternalColor", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(c)).ToArgb() == colour.ToArgb());
+            Raise(swatch, "OnClick", EventArgs.Empty);
+            dialog.Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick();
+        }
+
         internal static T Field<T>(object o, string name)
         {
             return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
