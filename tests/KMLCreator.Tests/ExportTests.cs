@@ -10,7 +10,7 @@ namespace KMLCreator.Tests
 {
     public class ExportTests
     {
-        static readonly XNamespace Kml = "http://www.opengis.net/kml/2.2";
+        internal static readonly XNamespace Kml = "http://www.opengis.net/kml/2.2";
 
         /// <summary>
         /// Exports through the save dialog to a new file; gives the file's document.

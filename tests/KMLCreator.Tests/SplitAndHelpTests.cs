@@ -10,8 +10,6 @@ namespace KMLCreator.Tests
 {
     public class SplitAndHelpTests
     {
-        static readonly XNamespace Kml = "http://www.opengis.net/kml/2.2";
-
         static frmMain StartWithPath()
         {
             frmMain main = Ui.Start();
@@ -23,7 +21,7 @@ namespace KMLCreator.Tests
 
         static string Colours(XDocument kml, string style)
         {
-            return string.Join(",", kml.Descendants(Kml + "Style").Single(s => (string)s.Attribute("id") == style).Descendants(Kml + "color").Select(c => c.Value));
+            return string.Join(",", kml.Descendants(ExportTests.Kml + "Style").Single(s => (string)s.Attribute("id") == style).Descendants(ExportTests.Kml + "color").Select(c => c.Value));
         }
 
         [Fact]

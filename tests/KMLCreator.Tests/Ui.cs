@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -103,7 +102,7 @@ namespace KMLCreator.Tests
         /// </summary>
         internal static string Message(Form box)
         {
-            string text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+            string text = Field<string>(box, "msgbox_text");
             box.DialogResult = DialogResult.OK;
             return text;
         }
