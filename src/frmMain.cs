@@ -338,6 +338,10 @@ namespace KMLCreator
             {
                 for (int i = 0; i < FlightSplits.Count; i++)
                 {
+                    // The rows follow their split to its new number.
+                    foreach (ResultRow rr in Results)
+                        if (rr.FlightSplitID == FlightSplits[i].Number)
+                            rr.FlightSplitID = i + 1;
                     FlightSplits[i].Number = i + 1;
                 }
             }
@@ -708,10 +712,16 @@ namespace KMLCreator
                 return;
 
             int index = lvSplits.SelectedIndices[0];
+            int removed = FlightSplits[index].Number;
             FlightSplits.RemoveAt(index);
+            // The removed split's rows join the split before it, or the new first split.
+            foreach (ResultRow rr in Results)
+                if (rr.FlightSplitID == removed)
+                    rr.FlightSplitID = FlightSplits[Math.Max(index - 1, 0)].Number;
 
             UpdateSplits();
             lvSplits.SelectedIndices.Clear();
+            lvData.Invalidate();
         }
 
         #endregion

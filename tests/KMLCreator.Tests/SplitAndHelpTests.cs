@@ -77,20 +77,31 @@ namespace KMLCreator.Tests
         {
             using (frmMain main = Ui.Start())
             {
-                Ui.Import(main, "A", "1");
-                Ui.Answer(() => Ui.Click(main, "butSplit_Add"), f => Ui.Click(f, "butOK"));
-                Ui.Answer(() => Ui.Click(main, "butSplit_Add"), f => Ui.Click(f, "butOK"));
-                ListView lvSplits = Ui.Find<ListView>(main, "lvSplits");
+                Ui.Import(main, "A", "r0", "r1", "r2", "r3");
+                ListView lvSplits = Ui.Find<ListView>(main, "lvSplits"), lvData = Ui.Find<ListView>(main, "lvData");
+                for (int split = 2; split <= 4; split++)
+                {
+                    Ui.Answer(() => Ui.Click(main, "butSplit_Add"), f => Ui.Click(f, "butOK"));
+                    Ui.Select(lvData, split - 1);
+                    Ui.Menu(lvData.ContextMenuStrip, "S&plit this row and after", "Split " + split);
+                }
+                Func<string> rowSplits = () => string.Join(",", Enumerable.Range(0, 4).Select(i => Ui.Row(lvData, i)[0]));
 
-                Ui.Select(lvSplits, 1);
+                Ui.Select(lvSplits, 2);
                 Ui.Click(main, "butSplit_Remove");
-                Assert.Equal(new[] { "1 Split 1", "2 Split 3" }, Enumerable.Range(0, lvSplits.VirtualListSize).Select(i => string.Join(" ", Ui.Row(lvSplits, i).Take(2))));
+                Assert.Equal(new[] { "1 Split 1", "2 Split 2", "3 Split 4" }, Enumerable.Range(0, lvSplits.VirtualListSize).Select(i => string.Join(" ", Ui.Row(lvSplits, i).Take(2))));
+                // The removed split's rows join the split before it; the later rows follow their split's new number.
+                Assert.Equal("1,2,2,3", rowSplits());
 
                 Ui.Select(lvSplits, 0);
                 Ui.Click(main, "butSplit_Remove");
-                Ui.Select(lvSplits, 0);
-                Ui.Click(main, "butSplit_Remove");
-                Assert.Equal(new[] { "1", "Split 3" }, Ui.Row(lvSplits, 0).Take(2));
+                Assert.Equal("1,1,1,2", rowSplits());
+                for (int i = 0; i < 2; i++)
+                {
+                    Ui.Select(lvSplits, 0);
+                    Ui.Click(main, "butSplit_Remove");
+                }
+                Assert.Equal(new[] { "1", "Split 4" }, Ui.Row(lvSplits, 0).Take(2));
                 Assert.Equal(1, lvSplits.VirtualListSize);
             }
         }
