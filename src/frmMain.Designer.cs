@@ -181,6 +181,7 @@ namespace KMLCreator
             // mnuHelp_Help
             // 
             mnuHelp_Help.Name = "mnuHelp_Help";
+            mnuHelp_Help.ShortcutKeys = System.Windows.Forms.Keys.F1;
             mnuHelp_Help.Size = new System.Drawing.Size(126, 22);
             mnuHelp_Help.Text = "Help";
             mnuHelp_Help.Click += new System.EventHandler(this.mnuHelp_Help_Click);
@@ -188,7 +189,6 @@ namespace KMLCreator
             // mnuHelp_About
             // 
             mnuHelp_About.Name = "mnuHelp_About";
-            mnuHelp_About.ShortcutKeys = System.Windows.Forms.Keys.F1;
             mnuHelp_About.Size = new System.Drawing.Size(126, 22);
             mnuHelp_About.Text = "&About";
             mnuHelp_About.Click += new System.EventHandler(this.mnuHelp_About_Click);
