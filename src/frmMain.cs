@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Diagnostics;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -845,7 +846,7 @@ namespace KMLCreator
             p.SW.WriteLine("<Placemark>");
 
             //Split kind of data
-            p.SW.WriteLine("<name>" + fs.Title + "</name>");
+            p.SW.WriteLine("<name>" + HTMLEntities(fs.Title) + "</name>");
             p.SW.Write("<styleUrl>#");
             p.SW.Write(FlightSplitStyleName(fs));
             p.SW.WriteLine("</styleUrl>");
@@ -869,7 +870,7 @@ namespace KMLCreator
                 ResultRow rr = Results[r];
                 // Rows shorter than the widest row are skipped outright, even if their latitude
                 // and longitude columns are present.
-                if (rr.Text.Count < MaxColumns || rr.Text[p.LongCol].Trim().Length == 0 || rr.Text[p.LatCol].Trim().Length == 0)
+                if (InvalidExportRow(p, rr))
                 {
                     AddExportLogLine("Result #" + r.ToString() + " is invalid. Skipping...");
                     continue;
@@ -929,9 +930,9 @@ namespace KMLCreator
                 p.SW.Write(HTMLEntities(dt.Title));
                 p.SW.WriteLine("\" type=\"float\">");
 
-                p.SW.Write("<displayname>");
+                p.SW.Write("<displayName>");
                 p.SW.Write(HTMLEntities(dt.Title));
-                p.SW.WriteLine("</displayname>");
+                p.SW.WriteLine("</displayName>");
 
                 p.SW.WriteLine("</gx:SimpleArrayField>");
             }
@@ -970,13 +971,16 @@ namespace KMLCreator
             p.SW.WriteLine("\">");
 
             //We have to match the data number at what the track has, if unavailable then 0 or "" (for non-numeric)
-            for (int i = ResultsRowOffset + 1; i < p.NumResults; i++)
+            long used = 0;
+            for (int i = ResultsRowOffset + 1; i < p.NumResults && used < p.ResultLinesUsed; i++)
             {
                 ResultRow rr = Results[i];
+                // One value for each point of the track: the rows skipped as invalid in the lines have none.
+                if (InvalidExportRow(p, rr))
+                    continue;
+                used++;
                 p.SW.Write("<gx:value>");
-                // A DataIndex of -1 is never greater than or equal to Count, so this check does
-                // not catch an unset source column; only columns past the row's end are blanked.
-                if (rr.Text.Count <= dt.DataIndex) //The row doesn't have that column, or the track's column is "None"
+                if (dt.DataIndex < 0 || rr.Text.Count <= dt.DataIndex) //The row doesn't have that column, or the track's column is "None"
                     p.SW.Write(""); //For non-numeric should be blank for planned GE, numeric shouldn't throw too many errors either...
                 else
                     p.SW.Write(Results[i][dt.DataIndex]);
@@ -993,8 +997,13 @@ namespace KMLCreator
             DateTime baseTime = new DateTime(2011, 1, 1, 0, 0, 0, DateTimeKind.Utc);
 
             //Because of how gx:Track works, it's necessary to repeat this section for each track whether the tracks change or not.
+            int r = ResultsRowOffset + 1;
             for (int i = 0; i < p.ResultLinesUsed; i++)
             {
+                // The points are the rows used in the lines, so rows skipped as invalid there are skipped here.
+                while (InvalidExportRow(p, Results[r]))
+                    r++;
+
                 p.SW.Write("<when>");
                 // Each point is one second after the previous one, starting from a fixed UTC base;
                 // "s" gives the sortable form without a zone, hence the literal Z.
@@ -1002,11 +1011,18 @@ namespace KMLCreator
                 p.SW.WriteLine("Z</when>");
 
                 p.SW.Write("<gx:coord>");
-                p.SW.Write(CoordLine(p, Results[ResultsRowOffset + 1 + i], " "));
+                p.SW.Write(CoordLine(p, Results[r++], " "));
                 p.SW.WriteLine("</gx:coord>");
             }
         }
 
+        /// <summary>
+        /// A row shorter than the widest row, or with a blank latitude or longitude, is left out of the export.
+        /// </summary>
+        bool InvalidExportRow(ExportParams p, ResultRow rr)
+        {
+            return rr.Text.Count < MaxColumns || rr.Text[p.LongCol].Trim().Length == 0 || rr.Text[p.LatCol].Trim().Length == 0;
+        }
         string FlightSplitStyleName(FlightSplit fs)
         {
             return "fs_" + fs.Number.ToString() + "_" + XMLise(fs.Title);
@@ -1027,10 +1043,11 @@ namespace KMLCreator
                 double alt = double.NaN;
                 // An altitude that is unparsable or NaN is written as 100 instead of failing the
                 // export.
-                if (!double.TryParse(rr.Text[p.AltCol], out alt) || double.IsNaN(alt))
+                // The file's numbers, and KML's, use a decimal point whatever the system's locale.
+                if (!double.TryParse(rr.Text[p.AltCol], NumberStyles.Float, CultureInfo.InvariantCulture, out alt) || double.IsNaN(alt))
                     sb.Append("100"); //Bogus - just use 100m
                 else
-                    sb.Append(alt * p.AltFactor);
+                    sb.Append((alt * p.AltFactor).ToString(CultureInfo.InvariantCulture));
             }
             return sb.ToString();
         }
@@ -1072,9 +1089,9 @@ namespace KMLCreator
                     p.SW.Write("<b>");
                     p.SW.Write(HTMLEntities(dt.Title));
                     p.SW.Write("</b>: ");
-                    // A track with no source column has DataIndex -1, which would index outside
-                    // the row here.
-                    p.SW.Write(HTMLEntities(rr[dt.DataIndex]));
+                    // A track with no source column (DataIndex -1), or past the row's end, has no value.
+                    if (dt.DataIndex >= 0 && dt.DataIndex < rr.Count)
+                        p.SW.Write(HTMLEntities(rr[dt.DataIndex]));
                     p.SW.WriteLine("<br />");
                 }
                 p.SW.WriteLine("]]>");
@@ -1108,94 +1125,103 @@ namespace KMLCreator
 
             p.SW = new StreamWriter(p.Filename, false);
 
-            //axiomatic initialisation
-            p.Timestamp = 0;
-            // Export starts at the first row below the header row, so every split scans forward
-            // from here; each split resumes from where the previous one stopped.
-            p.LastResultID = ResultsRowOffset + 1; //All points from here to the end are in the FlightSplits[0]
-
-            //Known data indexes
-            p.LatCol = DataTracks[0].DataIndex;
-            p.LongCol = DataTracks[1].DataIndex;
-            p.AltCol = -1;
-            p.AltFactor = 1.0;
-            // The first altitude track found sets the column and the unit factor, e.g. 1000 ft
-            // becomes 304.8 m.
-            foreach (DataTrack dt in DataTracks)
+            try
             {
-                if (dt.Title == "Altitude (Ft)")
+                //axiomatic initialisation
+                p.Timestamp = 0;
+                // Export starts at the first row below the header row, so every split scans forward
+                // from here; each split resumes from where the previous one stopped.
+                p.LastResultID = ResultsRowOffset + 1; //All points from here to the end are in the FlightSplits[0]
+
+                //Known data indexes
+                p.LatCol = DataTracks[0].DataIndex;
+                p.LongCol = DataTracks[1].DataIndex;
+                p.AltCol = -1;
+                p.AltFactor = 1.0;
+                // The first altitude track found sets the column and the unit factor, e.g. 1000 ft
+                // becomes 304.8 m.
+                foreach (DataTrack dt in DataTracks)
                 {
-                    // Feet are converted to metres.
-                    p.AltFactor = 0.3048; //1 foot = 0.3048 metres
-                }
-                else if (dt.Title == "Altitude (m)")
-                {
-                    p.AltFactor = 1.0;
-                }
-                else
-                {
-                    continue;
+                    if (dt.Title == "Altitude (Ft)")
+                    {
+                        // Feet are converted to metres.
+                        p.AltFactor = 0.3048; //1 foot = 0.3048 metres
+                    }
+                    else if (dt.Title == "Altitude (m)")
+                    {
+                        p.AltFactor = 1.0;
+                    }
+                    else
+                    {
+                        continue;
+                    }
+
+                    p.AltCol = dt.DataIndex;
+                    break;
                 }
 
-                p.AltCol = dt.DataIndex;
-                break;
+                //Write file
+                p.SW.WriteLine("<?xml version=\"1.0\" encoding=\"UTF-8\"?>");
+                p.SW.Write("<kml xmlns=\"http://www.opengis.net/kml/2.2\" ");
+                p.SW.WriteLine("xmlns:gx=\"http://www.google.com/kml/ext/2.2\">");
+                p.SW.WriteLine("<Document>");
+                p.SW.WriteLine("<name>Flight Path</name>");
+                p.SW.WriteLine("<snippet>");
+                p.SW.Write("Created with the BRAVONO ");
+                p.SW.Write(Constants.MainFormTitle);
+                p.SW.Write(" at ");
+                p.SW.WriteLine(DateTime.Now.ToString());
+                p.SW.WriteLine("</snippet>");
+
+                AddExportLogLine("Exporting flight split styles...");
+                //A common style for all the flight splits relevant to this operation
+                p.SW.WriteLine("<Style id=\"multitrack\">");
+                p.SW.WriteLine("<IconStyle><Icon/></IconStyle>");
+                p.SW.WriteLine("<LabelStyle><scale>0</scale></LabelStyle>");
+                p.SW.WriteLine("</Style>");
+
+                //All flightsplit styles
+                foreach (FlightSplit fs in FlightSplits)
+                {
+                    ExportFlightSplitStyle(p, fs);
+                }
+                AddExportLogLine("Flight split styles exported.");
+                AddExportLogLine("");
+
+                //Place search
+                ExportLookAt(p);
+
+                //Export every flight split
+                foreach (FlightSplit fs in FlightSplits)
+                {
+                    AddExportLogLine("Exporting data for split \"" + fs.Title + "\"...");
+                    ExportFlightSplitData(p, fs);
+                }
+                AddExportLogLine("All flight split data exported.");
+                AddExportLogLine("");
+
+                //Before you can export data tracks, you gotta make sure any time-based tracks are set up!
+
+                //DataTrack indexes start at 2: the first two are known, others can be altitude
+                //Export data tracks
+                ExportAdditionalTracks(p);
+
+                //Export extra placemark points
+                ExportPlacemarks(p);
+
+                //End
+                p.SW.WriteLine("</Document>");
+                p.SW.WriteLine("</kml>");
+                p.SW.Flush();
+                p.SW.Close();
+                p.SW = null;
             }
-
-            //Write file
-            p.SW.WriteLine("<?xml version=\"1.0\" encoding=\"UTF-8\"?>");
-            p.SW.Write("<kml xmlns=\"http://www.opengis.net/kml/2.2\" ");
-            p.SW.WriteLine("xmlns:gx=\"http://www.google.com/kml/ext/2.2\">");
-            p.SW.WriteLine("<Document>");
-            p.SW.WriteLine("<name>Flight Path</name>");
-            p.SW.WriteLine("<snippet>");
-            p.SW.Write("Created with the BRAVONO ");
-            p.SW.Write(Constants.MainFormTitle);
-            p.SW.Write(" at ");
-            p.SW.WriteLine(DateTime.Now.ToString());
-            p.SW.WriteLine("</snippet>");
-
-            AddExportLogLine("Exporting flight split styles...");
-            //A common style for all the flight splits relevant to this operation
-            p.SW.WriteLine("<Style id=\"multitrack\">");
-            p.SW.WriteLine("<IconStyle><Icon/></IconStyle>");
-            p.SW.WriteLine("<LabelStyle><scale>0</scale></LabelStyle>");
-            p.SW.WriteLine("</Style>");
-
-            //All flightsplit styles
-            foreach (FlightSplit fs in FlightSplits)
+            finally
             {
-                ExportFlightSplitStyle(p, fs);
+                // A failed export still closes its file, so it is not left open and unflushed.
+                if (p.SW != null)
+                    p.SW.Close();
             }
-            AddExportLogLine("Flight split styles exported.");
-            AddExportLogLine("");
-
-            //Place search
-            ExportLookAt(p);
-
-            //Export every flight split
-            foreach (FlightSplit fs in FlightSplits)
-            {
-                AddExportLogLine("Exporting data for split \"" + fs.Title + "\"...");
-                ExportFlightSplitData(p, fs);
-            }
-            AddExportLogLine("All flight split data exported.");
-            AddExportLogLine("");
-
-            //Before you can export data tracks, you gotta make sure any time-based tracks are set up!
-
-            //DataTrack indexes start at 2: the first two are known, others can be altitude
-            //Export data tracks
-            ExportAdditionalTracks(p);
-
-            //Export extra placemark points
-            ExportPlacemarks(p);
-
-            //End
-            p.SW.WriteLine("</Document>");
-            p.SW.WriteLine("</kml>");
-            p.SW.Flush();
-            p.SW.Close();
-            p.SW = null;
 
             AddExportLogLine(p.ResultLinesUsed.ToString() + " rows used.");
             // Spaces are shown encoded as %20 in the log.
@@ -1216,6 +1242,11 @@ namespace KMLCreator
             if (e.Cancelled)
             {
                 return;
+            }
+            else if (e.Error != null)
+            {
+                MessageBox.Show("An error occurred while trying to export the file:" + Environment.NewLine + e.Error.Message.ToString(),
+                    "Error occurred", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
             pbProgress.Value = 0;
