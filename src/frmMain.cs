@@ -971,19 +971,14 @@ namespace KMLCreator
             p.SW.WriteLine("\">");
 
             //We have to match the data number at what the track has, if unavailable then 0 or "" (for non-numeric)
-            long used = 0;
-            for (int i = ResultsRowOffset + 1; i < p.NumResults && used < p.ResultLinesUsed; i++)
+            // One value for each point of the track.
+            foreach (ResultRow rr in UsedRows(p))
             {
-                ResultRow rr = Results[i];
-                // One value for each point of the track: the rows skipped as invalid in the lines have none.
-                if (InvalidExportRow(p, rr))
-                    continue;
-                used++;
                 p.SW.Write("<gx:value>");
                 if (dt.DataIndex < 0 || rr.Text.Count <= dt.DataIndex) //The row doesn't have that column, or the track's column is "None"
                     p.SW.Write(""); //For non-numeric should be blank for planned GE, numeric shouldn't throw too many errors either...
                 else
-                    p.SW.Write(Results[i][dt.DataIndex]);
+                    p.SW.Write(rr[dt.DataIndex]);
                 p.SW.WriteLine("</gx:value>");
             }
 
@@ -997,13 +992,9 @@ namespace KMLCreator
             DateTime baseTime = new DateTime(2011, 1, 1, 0, 0, 0, DateTimeKind.Utc);
 
             //Because of how gx:Track works, it's necessary to repeat this section for each track whether the tracks change or not.
-            int r = ResultsRowOffset + 1;
-            for (int i = 0; i < p.ResultLinesUsed; i++)
+            int i = 0;
+            foreach (ResultRow rr in UsedRows(p))
             {
-                // The points are the rows used in the lines, so rows skipped as invalid there are skipped here.
-                while (InvalidExportRow(p, Results[r]))
-                    r++;
-
                 p.SW.Write("<when>");
                 // Each point is one second after the previous one, starting from a fixed UTC base;
                 // "s" gives the sortable form without a zone, hence the literal Z.
@@ -1011,8 +1002,9 @@ namespace KMLCreator
                 p.SW.WriteLine("Z</when>");
 
                 p.SW.Write("<gx:coord>");
-                p.SW.Write(CoordLine(p, Results[r++], " "));
+                p.SW.Write(CoordLine(p, rr, " "));
                 p.SW.WriteLine("</gx:coord>");
+                i++;
             }
         }
 
@@ -1022,6 +1014,20 @@ namespace KMLCreator
         bool InvalidExportRow(ExportParams p, ResultRow rr)
         {
             return rr.Text.Count < MaxColumns || rr.Text[p.LongCol].Trim().Length == 0 || rr.Text[p.LatCol].Trim().Length == 0;
+        }
+        /// <summary>
+        /// The rows that the lines used, in order: the first ResultLinesUsed rows below the header row that are not invalid.
+        /// </summary>
+        IEnumerable<ResultRow> UsedRows(ExportParams p)
+        {
+            long used = 0;
+            for (int r = ResultsRowOffset + 1; r < p.NumResults && used < p.ResultLinesUsed; r++)
+            {
+                if (InvalidExportRow(p, Results[r]))
+                    continue;
+                used++;
+                yield return Results[r];
+            }
         }
         string FlightSplitStyleName(FlightSplit fs)
         {
