@@ -123,10 +123,10 @@ namespace KMLCreator
         {
             // Only these two exact strings switch to altitude mode; any other casing or spacing is
             // treated as an ordinary title and put in the text box.
-            if (title == "Altitude (Ft)" || title == "Altitude (m)")
+            if (title == Constants.AltitudeFeet || title == Constants.AltitudeMetres)
             {
                 AltitudeMode = true;
-                _TrackEditor.radAltitudeFt.Checked = title == "Altitude (Ft)";
+                _TrackEditor.radAltitudeFt.Checked = title == Constants.AltitudeFeet;
                 // The metres button is set from the feet result so exactly one of the two is
                 // checked, whichever title came in.
                 _TrackEditor.radAltitudeMetres.Checked = !_TrackEditor.radAltitudeFt.Checked;
@@ -164,7 +164,7 @@ namespace KMLCreator
                 {
                     if (AltitudeMode)
                     {
-                        return radAltitudeFt.Checked ? "Altitude (Ft)" : "Altitude (m)";
+                        return radAltitudeFt.Checked ? Constants.AltitudeFeet : Constants.AltitudeMetres;
                     }
                     else
                         return txtTrackTitle.Text;
@@ -425,7 +425,7 @@ namespace KMLCreator
                 // A typed title that matches an altitude title is refused, so altitude tracks can
                 // only come from altitude mode and its fixed names.
                 if (!AltitudeMode)
-                    if (TrackTitle == "Altitude (Ft)" || TrackTitle == "Altitude (m)")
+                    if (TrackTitle == Constants.AltitudeFeet || TrackTitle == Constants.AltitudeMetres)
                     {
                         MessageBox.Show("Altitudes are reserved names. Use the altitude button.", "Invalid name", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         DialogResult = DialogResult.None;

@@ -563,7 +563,7 @@ namespace KMLCreator
             {
                 // Altitude tracks are recognised only by these two exact titles; the title also
                 // selects feet or metres on export.
-                if (dt.Title == "Altitude (Ft)" || dt.Title == "Altitude (m)")
+                if (dt.Title == Constants.AltitudeFeet || dt.Title == Constants.AltitudeMetres)
                 {
                     MessageBox.Show("You cannot add multiple altitude tracks.", "Cannot add track", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
@@ -595,7 +595,7 @@ namespace KMLCreator
             if (result != DialogResult.OK)
                 return;
 
-            if (te.TrackTitle == "Altitude (Ft)" || te.TrackTitle == "Altitude (m)")
+            if (te.TrackTitle == Constants.AltitudeFeet || te.TrackTitle == Constants.AltitudeMetres)
             {
                 MessageBox.Show("You cannot add altitude tracks using this button.", "Cannot add track", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
@@ -752,9 +752,9 @@ namespace KMLCreator
             int alts = 0;
             foreach (DataTrack dt in DataTracks)
             {
-                if (dt.Title == "Altitude (Ft)")
+                if (dt.Title == Constants.AltitudeFeet)
                     alts++;
-                if (dt.Title == "Altitude (m)")
+                if (dt.Title == Constants.AltitudeMetres)
                     alts++;
             }
             if (alts > 1)
@@ -910,7 +910,7 @@ namespace KMLCreator
             for (int i = 2; i < DataTracks.Count; i++)
             {
                 DataTrack dt = DataTracks[i];
-                if (dt.Title == "Altitude (Ft)" || dt.Title == "Altitude (m)")
+                if (dt.Title == Constants.AltitudeFeet || dt.Title == Constants.AltitudeMetres)
                     continue;
                 tracks.Add(dt);
             }
@@ -1148,12 +1148,12 @@ namespace KMLCreator
                 // becomes 304.8 m.
                 foreach (DataTrack dt in DataTracks)
                 {
-                    if (dt.Title == "Altitude (Ft)")
+                    if (dt.Title == Constants.AltitudeFeet)
                     {
                         // Feet are converted to metres.
                         p.AltFactor = 0.3048; //1 foot = 0.3048 metres
                     }
-                    else if (dt.Title == "Altitude (m)")
+                    else if (dt.Title == Constants.AltitudeMetres)
                     {
                         p.AltFactor = 1.0;
                     }
