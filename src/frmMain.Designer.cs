@@ -500,7 +500,7 @@ namespace KMLCreator
             this.mnuData_SplitSelected,
             mnuData_Sep2,
             mnuData_DeleteRow});
-            this.cmsData.Name = "cmsTimestamps";
+            this.cmsData.Name = "cmsData";
             this.cmsData.Size = new System.Drawing.Size(193, 148);
             this.cmsData.Opening += new System.ComponentModel.CancelEventHandler(this.cmsData_Opening);
             // 

@@ -1062,17 +1062,17 @@ namespace KMLCreator
             AddExportLogLine("Exporting placemarks...");
             //We do this in another <Folder>, which means we have to ensure at least one point is checked
             //Hence this long loop.
-            bool isdone = false;
+            bool anyChecked = false;
             for (int i = ResultsRowOffset + 1; i < Results.Count; i++)
             {
                 if (Results[i].Checked)
                 {
-                    isdone = true;
+                    anyChecked = true;
                     break;
                 }
             }
 
-            if (!isdone)
+            if (!anyChecked)
                 return;
 
             p.SW.WriteLine("<Folder>");
@@ -1385,18 +1385,18 @@ namespace KMLCreator
 
         private void mnuData_DeleteRow_Click(object sender, EventArgs e)
         {
-            int[] antires = new int[lvData.SelectedIndices.Count];
-            lvData.SelectedIndices.CopyTo(antires, 0);
-            if (antires.Length == 0)
+            int[] selected = new int[lvData.SelectedIndices.Count];
+            lvData.SelectedIndices.CopyTo(selected, 0);
+            if (selected.Length == 0)
                 return;
 
             lvData.BeginUpdate();
-            for (int i = 0; i < antires.Length; i++)
+            for (int i = 0; i < selected.Length; i++)
             {
                 // Each RemoveAt shifts later rows down by one, so subtracting i keeps the
                 // remaining indices aligned; this relies on SelectedIndices being in ascending
                 // order.
-                int result = antires[i] + ResultsRowOffset + 1 - i;
+                int result = selected[i] + ResultsRowOffset + 1 - i;
                 //Removing decrements numbers 
                 Results.RemoveAt(result);
             }
