@@ -122,7 +122,7 @@ namespace KMLCreator
         int ResultsRowOffset
         {
             get { return (int)nudHeaderLines.Value; }
-            set { nudHeaderLines.Value = (decimal)value; }
+            set { nudHeaderLines.Value = value; }
         }
 
         public frmMain()
@@ -295,10 +295,8 @@ namespace KMLCreator
             lvData.Columns.Clear();
 
             //The first two columns in each row are flight split and row number
-            ColumnHeader header = new ColumnHeader() { Text = "Split" };
-            lvData.Columns.Add(header);
-            header = new ColumnHeader() { Text = "Row Number" };
-            lvData.Columns.Add(header);
+            lvData.Columns.Add("Split");
+            lvData.Columns.Add("Row Number");
 
             //The rest come from the data itself.
             string[] columnTitles = GetColumns();
@@ -488,7 +486,7 @@ namespace KMLCreator
             }
             else if (e.Error != null)
             {
-                MessageBox.Show("An error occurred while trying to process the file:" + Environment.NewLine + e.Error.Message.ToString(),
+                MessageBox.Show("An error occurred while trying to process the file:" + Environment.NewLine + e.Error.Message,
                     "Error occurred", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             else
@@ -1251,7 +1249,7 @@ namespace KMLCreator
             }
             else if (e.Error != null)
             {
-                MessageBox.Show("An error occurred while trying to export the file:" + Environment.NewLine + e.Error.Message.ToString(),
+                MessageBox.Show("An error occurred while trying to export the file:" + Environment.NewLine + e.Error.Message,
                     "Error occurred", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
@@ -1327,7 +1325,7 @@ namespace KMLCreator
 
             tsmis = new ToolStripMenuItem[FlightSplits.Count];
             for (int i = 0; i < FlightSplits.Count; i++)
-                tsmis[i] = new ToolStripMenuItem(FlightSplits[i].Title, null, (isender, ie) => mnuData_InsertSplit_Click(isender, ie)) { Tag = FlightSplits[i].Number };
+                tsmis[i] = new ToolStripMenuItem(FlightSplits[i].Title, null, mnuData_InsertSplit_Click) { Tag = FlightSplits[i].Number };
 
             mnuData_InsertSplit.DropDownItems.AddRange(tsmis);
 
@@ -1335,7 +1333,7 @@ namespace KMLCreator
 
             tsmis = new ToolStripMenuItem[FlightSplits.Count];
             for (int i = 0; i < FlightSplits.Count; i++)
-                tsmis[i] = new ToolStripMenuItem(FlightSplits[i].Title, null, (isender, ie) => mnuData_SplitSelected_Click(isender, ie)) { Tag = FlightSplits[i].Number };
+                tsmis[i] = new ToolStripMenuItem(FlightSplits[i].Title, null, mnuData_SplitSelected_Click) { Tag = FlightSplits[i].Number };
 
             mnuData_SplitSelected.DropDownItems.AddRange(tsmis);
         }
