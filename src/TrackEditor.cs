@@ -172,7 +172,7 @@ namespace KMLCreator
             }
 
             /// <summary>
-            /// Flag TasckTitle editable.
+            /// Flag TrackTitle editable.
             /// Technically it is enabled.
             /// </summary>
             public bool TrackTitleEditable
